@@ -76,11 +76,10 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             // Moving to index 0 makes the summary the first tab, ahead of every sheet already in
             // the workbook.
             checkSummary.Move(0);
-            // Row 8 is both the table header row and the bottom row of the error banner, so both
-            // write into the same cells.
-            int tableHeaderRowIndex = 8;
+            // The table header goes on row 9, the first row below the error banner.
+            int tableHeaderRowIndex = 9;
 
-            // Covers rows 1 to 8 and columns A to F (1-based) so that every cell in the top block
+            // Covers rows 1 to 9 and columns A to F (1-based) so that every cell in the top block
             // gets white gridline-hiding borders before anything else is styled.
             IRange tableBorder = checkSummary[1, 1, tableHeaderRowIndex, 6];
             tableBorder.Borders.LineStyle = ExcelLineStyle.Thin;
@@ -99,8 +98,6 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             BuildGeneratedByRow("Test User", checkSummary);
             BuildErrorBanner(checkSummary);
 
-            // This must run after BuildErrorBanner, because it restyles row 8 and clears the
-            // borders the banner set there.
             BuildTableHeaderRow(checkSummary, tableHeaderRowIndex);
 
             // Called once the rows above exist, because the border columns take their height from
@@ -109,7 +106,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
 
 
             // Rows and Columns are 0-based here while the sheet indexer is 1-based, so
-            // Rows[tableHeaderRowIndex-1] is sheet row 8.
+            // Rows[tableHeaderRowIndex-1] is sheet row 9.
             checkSummary.Rows[tableHeaderRowIndex-1].RowHeight = 30.75;
             checkSummary.Rows[0].RowHeight = 30;
             // Column A stays narrow because it only serves as a white left margin; columns B to F
@@ -170,9 +167,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             ((IExtendedFormat)checkSummary[4, 2].CellStyle).Font.Bold = true;
             ((IExtendedFormat)checkSummary[4, 2].CellStyle).Font.Size = defaultFontSize;
 
-            // The time is recorded as text from DateTime.Now rather than from generatedDate, so
-            // the date and time cells can differ slightly from the argument passed in.
-            checkSummary[4, 3].Value = DateTime.Now.ToShortDateString();
+            checkSummary[4, 3].Value = generatedDate.ToShortDateString();
             ((IExtendedFormat)checkSummary[4, 3].CellStyle).NumberFormatIndex = XlsIOCheckSummaryGenerator.EXCEL_DATE_FORMAT_INDEX;
 
             ((IExtendedFormat)checkSummary[4, 3].CellStyle).HorizontalAlignment = ExcelHAlign.HAlignLeft;
@@ -181,7 +176,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             // on the same row.
             checkSummary[4, 4, 4, 6].Merge();
 
-            checkSummary[4, 4].Value = DateTime.Now.ToLongTimeString();
+            checkSummary[4, 4].Value = generatedDate.ToLongTimeString();
             ((IExtendedFormat)checkSummary[4, 4].CellStyle).NumberFormatIndex = XlsIOCheckSummaryGenerator.EXCEL_TIME_FORMAT_INDEX;
 
             ((IExtendedFormat)checkSummary[4, 4].CellStyle).HorizontalAlignment = ExcelHAlign.HAlignLeft;
@@ -219,8 +214,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             ((IExtendedFormat)header.CellStyle).Font.Color = ExcelKnownColors.White;
             ((IExtendedFormat)header.CellStyle).Font.Size = 11;
             ((IExtendedFormat)header.CellStyle).Font.Bold = true;
-            // Clears the borders on the header row, including the red edges BuildErrorBanner set
-            // on row 8.
+            // Clears the borders on the header row.
             header.Borders.LineStyle = ExcelLineStyle.None;
             header.VerticalAlignment = ExcelVAlign.VAlignCenter;
             header.HorizontalAlignment = ExcelHAlign.HAlignCenter;
@@ -355,10 +349,9 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
         /// <param name="checkSummary">Sheet on which to format.</param>
         internal static void BuildBorderColumns(IWorksheet checkSummary)
         {
-            // Rows.Length - 1 stops one row short of the used count; columns A and G are the white
-            // left and right margins.
-            IRange leftBorder = checkSummary[1, 1, checkSummary.Rows.Length - 1, 1];
-            IRange rightBorder = checkSummary[1, 7, checkSummary.Rows.Length - 1, 7];
+            // Columns A and G are the white left and right margins of every used row.
+            IRange leftBorder = checkSummary[1, 1, checkSummary.Rows.Length, 1];
+            IRange rightBorder = checkSummary[1, 7, checkSummary.Rows.Length, 7];
 
             XlsIOStandardFormater.SetBordersForCell(leftBorder, System.Drawing.Color.White, ExcelLineStyle.Thin);
             XlsIOStandardFormater.SetBordersForCell(rightBorder, System.Drawing.Color.White, ExcelLineStyle.Thin);
