@@ -1,5 +1,6 @@
 // Stand-in for Syncfusion's XlsIO: ranges, their styles, borders and conditional formats,
 // handing the work to ClosedXML.
+using System.Collections.Generic;
 using System.Drawing;
 using ClosedXML.Excel;
 
@@ -24,6 +25,11 @@ namespace Syncfusion.XlsIO
         /// The ClosedXML range.
         /// </summary>
         internal IXLRange Range { get; }
+
+        /// <summary>
+        /// The colours set on the range's edges, kept for lines set after them.
+        /// </summary>
+        internal Dictionary<ExcelBordersIndex, Color> BorderColors { get; } = new Dictionary<ExcelBordersIndex, Color>();
 
         /// <inheritdoc/>
         public string Value
@@ -59,7 +65,7 @@ namespace Syncfusion.XlsIO
         public IStyle CellStyle => this;
 
         /// <inheritdoc/>
-        public IBorders Borders => new RangeBorders(Range);
+        public IBorders Borders => new RangeBorders(this);
 
         /// <inheritdoc/>
         public void Merge()
@@ -218,15 +224,15 @@ namespace Syncfusion.XlsIO
     internal sealed class RangeBorders : IBorders
     {
         /// <summary>
-        /// The ClosedXML range.
+        /// The range.
         /// </summary>
-        private readonly IXLRange range;
+        private readonly CellRange range;
 
         /// <summary>
         /// Wraps the borders of a range.
         /// </summary>
         /// <param name="range">The range.</param>
-        internal RangeBorders(IXLRange range)
+        internal RangeBorders(CellRange range)
         {
             this.range = range;
         }
@@ -236,7 +242,7 @@ namespace Syncfusion.XlsIO
         {
             set
             {
-                IXLBorder border = range.Style.Border;
+                IXLBorder border = range.Range.Style.Border;
                 border.OutsideBorder = border.InsideBorder = border.DiagonalBorder = CellRange.Line(value);
                 border.DiagonalUp = border.DiagonalDown = value != ExcelLineStyle.None;
             }
@@ -247,14 +253,14 @@ namespace Syncfusion.XlsIO
         {
             set
             {
-                IXLBorder border = range.Style.Border;
+                IXLBorder border = range.Range.Style.Border;
                 border.OutsideBorderColor = border.InsideBorderColor = border.DiagonalBorderColor
                     = XLColor.FromName(value.ToString());
             }
         }
 
         /// <inheritdoc/>
-        public IBorder this[ExcelBordersIndex index] => new RangeBorder(range, index);
+        public IBorder this[ExcelBordersIndex index] => new RangeBorder(range.Range, index, range.BorderColors);
     }
 
     /// <summary>
@@ -274,13 +280,20 @@ namespace Syncfusion.XlsIO
         private readonly ExcelBordersIndex index;
 
         /// <summary>
+        /// The colours set on the range's edges.
+        /// </summary>
+        private readonly IDictionary<ExcelBordersIndex, Color> colors;
+
+        /// <summary>
         /// Wraps one edge of a range.
         /// </summary>
         /// <param name="range">The range.</param>
         /// <param name="index">Which edge.</param>
-        internal RangeBorder(IXLRange range, ExcelBordersIndex index)
+        /// <param name="colors">The colours set on the range's edges.</param>
+        internal RangeBorder(IXLRange range, ExcelBordersIndex index, IDictionary<ExcelBordersIndex, Color> colors)
         {
             this.index = index;
+            this.colors = colors;
             cells = index switch
             {
                 ExcelBordersIndex.EdgeTop => range.FirstRow(),
@@ -308,40 +321,62 @@ namespace Syncfusion.XlsIO
                 };
                 return line == XLBorderStyleValues.None ? ExcelLineStyle.None : ExcelLineStyle.Thin;
             }
-            set
-            {
-                IXLBorder border = cells.Style.Border;
-                switch (index)
-                {
-                    case ExcelBordersIndex.EdgeTop: border.TopBorder = CellRange.Line(value); break;
-                    case ExcelBordersIndex.EdgeBottom: border.BottomBorder = CellRange.Line(value); break;
-                    case ExcelBordersIndex.EdgeLeft: border.LeftBorder = CellRange.Line(value); break;
-                    case ExcelBordersIndex.EdgeRight: border.RightBorder = CellRange.Line(value); break;
-                    // Both diagonals share one line style; each has its own switch.
-                    case ExcelBordersIndex.DiagonalDown: border.DiagonalDown = value != ExcelLineStyle.None; break;
-                    default: border.DiagonalUp = value != ExcelLineStyle.None; break;
-                }
-                if (value != ExcelLineStyle.None && index >= ExcelBordersIndex.DiagonalDown)
-                {
-                    border.DiagonalBorder = CellRange.Line(value);
-                }
-            }
+            set => SetLine(cells.Style.Border, index, value, colors);
         }
 
         /// <inheritdoc/>
         public Color ColorRGB
         {
-            set
+            set => SetColor(cells.Style.Border, index, value, colors);
+        }
+
+        /// <summary>
+        /// Sets the line of one edge, then the colour set on that edge before. ClosedXML drops the
+        /// colour of an edge that has no line, so each colour is kept and set again with the line.
+        /// </summary>
+        /// <param name="border">The ClosedXML border.</param>
+        /// <param name="index">Which edge.</param>
+        /// <param name="line">The line style.</param>
+        /// <param name="colors">The colours set on the edges so far.</param>
+        internal static void SetLine(IXLBorder border, ExcelBordersIndex index, ExcelLineStyle line, IDictionary<ExcelBordersIndex, Color> colors)
+        {
+            switch (index)
             {
-                IXLBorder border = cells.Style.Border;
-                switch (index)
-                {
-                    case ExcelBordersIndex.EdgeTop: border.TopBorderColor = CellRange.Rgb(value); break;
-                    case ExcelBordersIndex.EdgeBottom: border.BottomBorderColor = CellRange.Rgb(value); break;
-                    case ExcelBordersIndex.EdgeLeft: border.LeftBorderColor = CellRange.Rgb(value); break;
-                    case ExcelBordersIndex.EdgeRight: border.RightBorderColor = CellRange.Rgb(value); break;
-                    default: border.DiagonalBorderColor = CellRange.Rgb(value); break;
-                }
+                case ExcelBordersIndex.EdgeTop: border.TopBorder = CellRange.Line(line); break;
+                case ExcelBordersIndex.EdgeBottom: border.BottomBorder = CellRange.Line(line); break;
+                case ExcelBordersIndex.EdgeLeft: border.LeftBorder = CellRange.Line(line); break;
+                case ExcelBordersIndex.EdgeRight: border.RightBorder = CellRange.Line(line); break;
+                // Both diagonals share one line style; each has its own switch.
+                case ExcelBordersIndex.DiagonalDown: border.DiagonalDown = line != ExcelLineStyle.None; break;
+                default: border.DiagonalUp = line != ExcelLineStyle.None; break;
+            }
+            if (line != ExcelLineStyle.None && index >= ExcelBordersIndex.DiagonalDown)
+            {
+                border.DiagonalBorder = CellRange.Line(line);
+            }
+            if (colors.TryGetValue(index, out Color color))
+            {
+                SetColor(border, index, color, colors);
+            }
+        }
+
+        /// <summary>
+        /// Sets the colour of one edge, and keeps it for a line set later.
+        /// </summary>
+        /// <param name="border">The ClosedXML border.</param>
+        /// <param name="index">Which edge.</param>
+        /// <param name="color">The colour.</param>
+        /// <param name="colors">The colours set on the edges so far.</param>
+        internal static void SetColor(IXLBorder border, ExcelBordersIndex index, Color color, IDictionary<ExcelBordersIndex, Color> colors)
+        {
+            colors[index] = color;
+            switch (index)
+            {
+                case ExcelBordersIndex.EdgeTop: border.TopBorderColor = CellRange.Rgb(color); break;
+                case ExcelBordersIndex.EdgeBottom: border.BottomBorderColor = CellRange.Rgb(color); break;
+                case ExcelBordersIndex.EdgeLeft: border.LeftBorderColor = CellRange.Rgb(color); break;
+                case ExcelBordersIndex.EdgeRight: border.RightBorderColor = CellRange.Rgb(color); break;
+                default: border.DiagonalBorderColor = CellRange.Rgb(color); break;
             }
         }
     }
@@ -382,6 +417,11 @@ namespace Syncfusion.XlsIO
         /// The ClosedXML conditional format.
         /// </summary>
         private readonly IXLConditionalFormat format;
+
+        /// <summary>
+        /// The colours set on the rule's borders.
+        /// </summary>
+        private readonly Dictionary<ExcelBordersIndex, Color> borderColors = new Dictionary<ExcelBordersIndex, Color>();
 
         /// <summary>
         /// The kind of rule set so far.
@@ -471,49 +511,49 @@ namespace Syncfusion.XlsIO
         /// <inheritdoc/>
         public Color TopBorderColorRGB
         {
-            set => format.Style.Border.TopBorderColor = CellRange.Rgb(value);
+            set => RangeBorder.SetColor(format.Style.Border, ExcelBordersIndex.EdgeTop, value, borderColors);
         }
 
         /// <inheritdoc/>
         public Color BottomBorderColorRGB
         {
-            set => format.Style.Border.BottomBorderColor = CellRange.Rgb(value);
+            set => RangeBorder.SetColor(format.Style.Border, ExcelBordersIndex.EdgeBottom, value, borderColors);
         }
 
         /// <inheritdoc/>
         public Color LeftBorderColorRGB
         {
-            set => format.Style.Border.LeftBorderColor = CellRange.Rgb(value);
+            set => RangeBorder.SetColor(format.Style.Border, ExcelBordersIndex.EdgeLeft, value, borderColors);
         }
 
         /// <inheritdoc/>
         public Color RightBorderColorRGB
         {
-            set => format.Style.Border.RightBorderColor = CellRange.Rgb(value);
+            set => RangeBorder.SetColor(format.Style.Border, ExcelBordersIndex.EdgeRight, value, borderColors);
         }
 
         /// <inheritdoc/>
         public ExcelLineStyle TopBorderStyle
         {
-            set => format.Style.Border.TopBorder = CellRange.Line(value);
+            set => RangeBorder.SetLine(format.Style.Border, ExcelBordersIndex.EdgeTop, value, borderColors);
         }
 
         /// <inheritdoc/>
         public ExcelLineStyle BottomBorderStyle
         {
-            set => format.Style.Border.BottomBorder = CellRange.Line(value);
+            set => RangeBorder.SetLine(format.Style.Border, ExcelBordersIndex.EdgeBottom, value, borderColors);
         }
 
         /// <inheritdoc/>
         public ExcelLineStyle LeftBorderStyle
         {
-            set => format.Style.Border.LeftBorder = CellRange.Line(value);
+            set => RangeBorder.SetLine(format.Style.Border, ExcelBordersIndex.EdgeLeft, value, borderColors);
         }
 
         /// <inheritdoc/>
         public ExcelLineStyle RightBorderStyle
         {
-            set => format.Style.Border.RightBorder = CellRange.Line(value);
+            set => RangeBorder.SetLine(format.Style.Border, ExcelBordersIndex.EdgeRight, value, borderColors);
         }
 
         /// <summary>
