@@ -480,8 +480,18 @@ namespace Syncfusion.XlsIO
         /// <inheritdoc/>
         public ExcelPattern FillPattern
         {
-            set => format.Style.Fill.PatternType
-                = value == ExcelPattern.LightUpwardDiagonal ? XLFillPatternValues.LightUp : XLFillPatternValues.None;
+            set
+            {
+                // A background not set before is the sheet's own, where ClosedXML would paint the
+                // pattern on black.
+                bool noBackground = format.Style.Fill.PatternType == XLFillPatternValues.None;
+                format.Style.Fill.PatternType
+                    = value == ExcelPattern.LightUpwardDiagonal ? XLFillPatternValues.LightUp : XLFillPatternValues.None;
+                if (noBackground)
+                {
+                    format.Style.Fill.BackgroundColor = XLColor.FromTheme(XLThemeColor.Background1);
+                }
+            }
         }
 
         /// <inheritdoc/>
