@@ -45,6 +45,9 @@ namespace Gateway.XlsIO.Tests
                 format.Style.Border.TopBorderColor)).OrderBy(rule => rule).ToArray();
         }
 
+        /// <summary>
+        /// The Summary tab comes first, with its rows, banner, link, table header, merged blocks and margins.
+        /// </summary>
         [Fact]
         public void GenerateCheckSummaryBuildsTheSummaryAsTheFirstTab()
         {
@@ -71,6 +74,9 @@ namespace Gateway.XlsIO.Tests
                 Color.White.ToArgb(), summary.Cell(cell).Style.Fill.BackgroundColor.Color.ToArgb()));
         }
 
+        /// <summary>
+        /// A second Summary is refused, and the workbook keeps the one it has.
+        /// </summary>
         [Fact]
         public void GenerateCheckSummaryRefusesASecondSummary()
         {
@@ -82,6 +88,9 @@ namespace Gateway.XlsIO.Tests
             Assert.Equal(new[] { "Summary", "Sheet1", "Sheet2", "Sheet3" }, saved.Worksheets.Select(sheet => sheet.Name));
         }
 
+        /// <summary>
+        /// The generated-on row shows the date and time it is given.
+        /// </summary>
         [Fact]
         public void BuildGeneratedOnRowWritesTheGivenDateAndTime()
         {
@@ -95,6 +104,9 @@ namespace Gateway.XlsIO.Tests
             Assert.Equal(generated.ToLongTimeString(), summary.Cell("D4").GetString());
         }
 
+        /// <summary>
+        /// The totals row sums the rows below it, one cell when there are no sheets, with the red and blue rules.
+        /// </summary>
         [Theory]
         [InlineData(3, "C11:C13", "D10:D13")]
         [InlineData(0, "C11", "D10:D11")]
@@ -114,6 +126,9 @@ namespace Gateway.XlsIO.Tests
                 Rules(summary));
         }
 
+        /// <summary>
+        /// The blank-cell rule covers the table below the used rows, and is not added without sheets.
+        /// </summary>
         [Theory]
         [InlineData(3, "C10:F12 IsBlank LightUp FFD9D9D9 FFD9D9D9")]
         [InlineData(0)]

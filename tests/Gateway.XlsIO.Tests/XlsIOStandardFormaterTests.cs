@@ -11,6 +11,9 @@ namespace Gateway.XlsIO.Tests
     /// </summary>
     public class XlsIOStandardFormaterTests
     {
+        /// <summary>
+        /// An edge with no line gets the thin gray line; an edge with one keeps it.
+        /// </summary>
         [Fact]
         public void SetStandardBorderForCellFillsOnlyAnEdgeWithNoLine()
         {
