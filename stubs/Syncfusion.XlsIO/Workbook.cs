@@ -110,11 +110,23 @@ namespace Syncfusion.XlsIO
 
         /// <inheritdoc/>
         public IRange[] Rows
-            => Enumerable.Range(1, RowCount).Select(row => this[row, 1, row, ColumnCount]).ToArray();
+        {
+            get
+            {
+                int lastColumn = ColumnCount;
+                return Enumerable.Range(1, RowCount).Select(row => this[row, 1, row, lastColumn]).ToArray();
+            }
+        }
 
         /// <inheritdoc/>
         public IRange[] Columns
-            => Enumerable.Range(1, ColumnCount).Select(column => this[1, column, RowCount, column]).ToArray();
+        {
+            get
+            {
+                int lastRow = RowCount;
+                return Enumerable.Range(1, ColumnCount).Select(column => this[1, column, lastRow, column]).ToArray();
+            }
+        }
 
         /// <inheritdoc/>
         public IHyperLinks HyperLinks => new HyperLinks();
