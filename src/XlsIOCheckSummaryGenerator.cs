@@ -167,7 +167,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             ((IExtendedFormat)checkSummary[4, 2].CellStyle).Font.Bold = true;
             ((IExtendedFormat)checkSummary[4, 2].CellStyle).Font.Size = defaultFontSize;
 
-            checkSummary[4, 3].Value = generatedDate.ToShortDateString();
+            checkSummary[4, 3].DateTime = generatedDate;
             ((IExtendedFormat)checkSummary[4, 3].CellStyle).NumberFormatIndex = XlsIOCheckSummaryGenerator.EXCEL_DATE_FORMAT_INDEX;
 
             ((IExtendedFormat)checkSummary[4, 3].CellStyle).HorizontalAlignment = ExcelHAlign.HAlignLeft;
@@ -176,7 +176,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             // on the same row.
             checkSummary[4, 4, 4, 6].Merge();
 
-            checkSummary[4, 4].Value = generatedDate.ToLongTimeString();
+            checkSummary[4, 4].DateTime = generatedDate;
             ((IExtendedFormat)checkSummary[4, 4].CellStyle).NumberFormatIndex = XlsIOCheckSummaryGenerator.EXCEL_TIME_FORMAT_INDEX;
 
             ((IExtendedFormat)checkSummary[4, 4].CellStyle).HorizontalAlignment = ExcelHAlign.HAlignLeft;

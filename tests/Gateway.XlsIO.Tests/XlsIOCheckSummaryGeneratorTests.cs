@@ -89,7 +89,7 @@ namespace Gateway.XlsIO.Tests
         }
 
         /// <summary>
-        /// The generated-on row shows the date and time it is given.
+        /// The generated-on row holds the date and time it is given as dates, so their formats apply.
         /// </summary>
         [Fact]
         public void BuildGeneratedOnRowWritesTheGivenDateAndTime()
@@ -100,8 +100,8 @@ namespace Gateway.XlsIO.Tests
             XlsIOCheckSummaryGenerator.BuildGeneratedOnRow(generated, workbook.Worksheets.Create("Summary"));
 
             IXLWorksheet summary = SaveAndRead(workbook, "Summary");
-            Assert.Equal(generated.ToShortDateString(), summary.Cell("C4").GetString());
-            Assert.Equal(generated.ToLongTimeString(), summary.Cell("D4").GetString());
+            Assert.Equal(generated, summary.Cell("C4").GetDateTime());
+            Assert.Equal(generated, DateTime.FromOADate(summary.Cell("D4").Value.GetUnifiedNumber()));
         }
 
         /// <summary>
