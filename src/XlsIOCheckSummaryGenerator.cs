@@ -219,16 +219,16 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             header.VerticalAlignment = ExcelVAlign.VAlignCenter;
             header.HorizontalAlignment = ExcelHAlign.HAlignCenter;
 
-            checkSummary[headerRowIndex, 2].Value = "Workbook Tab";
-            checkSummary[headerRowIndex, 2].WrapText = true;
-            checkSummary[headerRowIndex, 3].Value = "Passed Checks";
-            checkSummary[headerRowIndex, 3].WrapText = true;
-            checkSummary[headerRowIndex, 4].Value = "Failed Checks";
-            checkSummary[headerRowIndex, 4].WrapText = true;
-            checkSummary[headerRowIndex, 5].Value = "Total Checks";
-            checkSummary[headerRowIndex, 5].WrapText = true;
-            checkSummary[headerRowIndex, 6].Value = "Adjustments Made";
-            checkSummary[headerRowIndex, 6].WrapText = true;
+            checkSummary[headerRowIndex, SUMMARY_SHEET_NAME_INDEX].Value = "Workbook Tab";
+            checkSummary[headerRowIndex, SUMMARY_SHEET_NAME_INDEX].WrapText = true;
+            checkSummary[headerRowIndex, SUMMARY_PASS_CHECK_INDEX].Value = "Passed Checks";
+            checkSummary[headerRowIndex, SUMMARY_PASS_CHECK_INDEX].WrapText = true;
+            checkSummary[headerRowIndex, SUMMARY_FAIL_CHECK_INDEX].Value = "Failed Checks";
+            checkSummary[headerRowIndex, SUMMARY_FAIL_CHECK_INDEX].WrapText = true;
+            checkSummary[headerRowIndex, SUMMARY_TOTAL_CHECK_INDEX].Value = "Total Checks";
+            checkSummary[headerRowIndex, SUMMARY_TOTAL_CHECK_INDEX].WrapText = true;
+            checkSummary[headerRowIndex, SUMMARY_ADJUSTMENT_INDEX].Value = "Adjustments Made";
+            checkSummary[headerRowIndex, SUMMARY_ADJUSTMENT_INDEX].WrapText = true;
         }
 
         /// <summary>
@@ -243,35 +243,35 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             // to start right after it. For example, with 8 used rows, the totals are in row 9 and
             // the sums cover rows 10 to 9+sheetCount.
             int sumRow = checkSummary.Rows.Length + 1;
-            checkSummary[sumRow, 2].Value = "Workbook Totals";
-            ((IExtendedFormat)checkSummary[sumRow, 2].CellStyle).Font.Bold = true;
+            checkSummary[sumRow, SUMMARY_SHEET_NAME_INDEX].Value = "Workbook Totals";
+            ((IExtendedFormat)checkSummary[sumRow, SUMMARY_SHEET_NAME_INDEX].CellStyle).Font.Bold = true;
 
-            checkSummary[sumRow, 3].Formula
-                = "=SUM(" + GetA1RangeForSummaryTotal(checkSummary, 3, sumRow + 1, sheetCount) + ")";
-            ((IExtendedFormat)checkSummary[sumRow, 3].CellStyle).Font.Bold = true;
+            checkSummary[sumRow, SUMMARY_PASS_CHECK_INDEX].Formula
+                = "=SUM(" + GetA1RangeForSummaryTotal(checkSummary, SUMMARY_PASS_CHECK_INDEX, sumRow + 1, sheetCount) + ")";
+            ((IExtendedFormat)checkSummary[sumRow, SUMMARY_PASS_CHECK_INDEX].CellStyle).Font.Bold = true;
 
             // The same range string is reused both in the SUM and for conditional formatting, so
             // the per-sheet cells and the total get the same red rule.
-            string sumNotA1 = GetA1RangeForSummaryTotal(checkSummary, 4, sumRow + 1, sheetCount);
-            checkSummary[sumRow, 4].Formula
+            string sumNotA1 = GetA1RangeForSummaryTotal(checkSummary, SUMMARY_FAIL_CHECK_INDEX, sumRow + 1, sheetCount);
+            checkSummary[sumRow, SUMMARY_FAIL_CHECK_INDEX].Formula
                 = "=SUM(" + sumNotA1 + ")";
-            ((IExtendedFormat)checkSummary[sumRow, 4].CellStyle).Font.Bold = true;
+            ((IExtendedFormat)checkSummary[sumRow, SUMMARY_FAIL_CHECK_INDEX].CellStyle).Font.Bold = true;
             // The rule is added separately to the sum range and to the total cell, which gives two
             // conditional formats.
             AddFailFormat(checkSummary, sumNotA1);
-            AddFailFormat(checkSummary, checkSummary[sumRow, 4].AddressLocal);
+            AddFailFormat(checkSummary, checkSummary[sumRow, SUMMARY_FAIL_CHECK_INDEX].AddressLocal);
 
-            checkSummary[sumRow, 5].Formula
-                = "=SUM(" + GetA1RangeForSummaryTotal(checkSummary, 5, sumRow + 1, sheetCount) + ")";
-            ((IExtendedFormat)checkSummary[sumRow, 5].CellStyle).Font.Bold = true;
+            checkSummary[sumRow, SUMMARY_TOTAL_CHECK_INDEX].Formula
+                = "=SUM(" + GetA1RangeForSummaryTotal(checkSummary, SUMMARY_TOTAL_CHECK_INDEX, sumRow + 1, sheetCount) + ")";
+            ((IExtendedFormat)checkSummary[sumRow, SUMMARY_TOTAL_CHECK_INDEX].CellStyle).Font.Bold = true;
 
             // Adjustments get the same treatment as failures, but with the blue rule.
-            string adjNotA1 = GetA1RangeForSummaryTotal(checkSummary, 6, sumRow + 1, sheetCount);
-            checkSummary[sumRow, 6].Formula
+            string adjNotA1 = GetA1RangeForSummaryTotal(checkSummary, SUMMARY_ADJUSTMENT_INDEX, sumRow + 1, sheetCount);
+            checkSummary[sumRow, SUMMARY_ADJUSTMENT_INDEX].Formula
                 = "=SUM(" + adjNotA1 + ")";
-            ((IExtendedFormat)checkSummary[sumRow, 6].CellStyle).Font.Bold = true;
+            ((IExtendedFormat)checkSummary[sumRow, SUMMARY_ADJUSTMENT_INDEX].CellStyle).Font.Bold = true;
             AddAdjustmentFormat(checkSummary, adjNotA1);
-            AddAdjustmentFormat(checkSummary, checkSummary[sumRow, 6].AddressLocal);
+            AddAdjustmentFormat(checkSummary, checkSummary[sumRow, SUMMARY_ADJUSTMENT_INDEX].AddressLocal);
         }
 
         /// <summary>
