@@ -212,7 +212,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             IRange header = checkSummary[headerRowIndex, 2, headerRowIndex, 6];
             ((IExtendedFormat)header.CellStyle).Color = Color.FromArgb(0, 31, 73, 125);
             ((IExtendedFormat)header.CellStyle).Font.Color = ExcelKnownColors.White;
-            ((IExtendedFormat)header.CellStyle).Font.Size = 11;
+            ((IExtendedFormat)header.CellStyle).Font.Size = XlsIOStandardFormater.DEFAULT_FONT_SIZE;
             ((IExtendedFormat)header.CellStyle).Font.Bold = true;
             // Clears the borders on the header row.
             header.Borders.LineStyle = ExcelLineStyle.None;
@@ -308,7 +308,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             IRange errorBanner = checkSummary[7, 2];
             
             ((IExtendedFormat)errorBanner.CellStyle).Font.FontName = XlsIOStandardFormater.DEFAULT_FONT_NAME;
-            ((IExtendedFormat)errorBanner.CellStyle).Font.Size = 12;
+            ((IExtendedFormat)errorBanner.CellStyle).Font.Size = headerFontSize;
             ((IExtendedFormat)errorBanner.CellStyle).Font.Bold = true;
             // The text goes into the first cell of the merged range, which is what the merged
             // block shows.
@@ -323,7 +323,7 @@ namespace Tellarel.WorkbooksGateway.Gateway.XlsIO
             link.Address = "'Sheet3'!A1";
             link.TextToDisplay = "For more information go to the Error Log";
             ((IExtendedFormat)errorLogLink.CellStyle).Font.FontName = XlsIOStandardFormater.DEFAULT_FONT_NAME;
-            ((IExtendedFormat)errorLogLink.CellStyle).Font.Size = 11;
+            ((IExtendedFormat)errorLogLink.CellStyle).Font.Size = XlsIOStandardFormater.DEFAULT_FONT_SIZE;
         }
 
         /// <summary>
